@@ -285,6 +285,7 @@ namespace RatailerBill.CRT
             ((ReportDocument)cUSTOMERRECEIPT).SetDataSource(dataSet);
             ((ReportDocument)cUSTOMERRECEIPT).OpenSubreport("HeaderSubreport.rpt").SetDataSource(dataSet2.Tables["TBL_COMPANYDETAIL"]);
             ((ReportDocument)cUSTOMERRECEIPT).OpenSubreport("Footer.rpt").SetDataSource(dataSet2.Tables["TBL_COMPANYDETAIL"]);
+            ((ReportDocument)cUSTOMERRECEIPT).SetParameterValue("AmountInWords", text3);
             // This replaces the ReportSource set in InitializeComponent, so the designer's report
             // is never shown.
             this.crystalReportViewer1.ReportSource = cUSTOMERRECEIPT;

@@ -1,0 +1,6 @@
+namespace RatailerBill.Classes
+{
+    public class ClassCommand
+    {
+    }
+}
