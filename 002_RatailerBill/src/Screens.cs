@@ -3,7 +3,6 @@ using System.Windows.Forms;
 namespace RatailerBill
 {
     // Screens the main window opens that are not written yet.
-    public class Log_In : Form { }
     public class Create_user : Form { }
     public class Company_Detail : Form { }
     public class Tax : Form { }

@@ -48,6 +48,47 @@ namespace RatailerBill.Tests
         }
 
         /// <summary>
+        /// Types the user name and password into the open login screen and presses Login.
+        /// </summary>
+        public static List<string> LogIn(MDIParent2 main, string user, string password)
+        {
+            Form login = main.MdiChildren.OfType<Log_In>().Single();
+            Get<TextBox>(login, "txtusername").Text = user;
+            Get<TextBox>(login, "txtpassword").Text = password;
+            return Messages(() => Click(login, "btnlogin"));
+        }
+
+        /// <summary>
+        /// The main window, shown, with admin logged in.
+        /// </summary>
+        public static MDIParent2 LoggedIn()
+        {
+            MDIParent2 main = new MDIParent2();
+            main.Show();
+            LogIn(main, "admin", "admin");
+            return main;
+        }
+
+        /// <summary>
+        /// Clicks a menu item of the main window, then gives back the screen that is open.
+        /// </summary>
+        public static Form Open(MDIParent2 main, string menu, string item)
+        {
+            ToolStripMenuItem top = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == menu);
+            top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text.Trim() == item).PerformClick();
+            return main.MdiChildren.Single();
+        }
+
+        /// <summary>
+        /// Runs a menu handler of the main window whose item is hidden or unbound.
+        /// </summary>
+        public static Form OpenThrough(MDIParent2 main, string handler)
+        {
+            typeof(MDIParent2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            return main.MdiChildren.Single();
+        }
+
+        /// <summary>
         /// Runs the action, closing every message box it opens; gives back their texts.
         /// </summary>
         public static List<string> Messages(Action action)
