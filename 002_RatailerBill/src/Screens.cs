@@ -16,10 +16,6 @@ namespace RatailerBill
     public class New_Bill : Form { }
     public class Bill_Modify : Form { }
     public class PrintInvoice : Form { }
-    public class Customerpayment : Form { }
-    public class vendorpayment : Form { }
-    public class Refund : Form { }
-    public class Expenses : Form { }
     public class Daily_sale : Form { }
     public class Productsale : Form { }
     public class Profitloss : Form { }
