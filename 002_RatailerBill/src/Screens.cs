@@ -8,11 +8,6 @@ namespace RatailerBill
     public class Tax : Form { }
     public class Database_backup : Form { }
     public class EmployeeRegistration : Form { }
-    public class Vendor_Reg : Form { }
-    public class Product_Entry : Form { }
-    public class STOCKENTRY : Form { }
-    public class Price_Master : Form { }
-    public class OpeningStock : Form { }
     public class New_Bill : Form { }
     public class Bill_Modify : Form { }
     public class PrintInvoice : Form { }
