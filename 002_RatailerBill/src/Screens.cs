@@ -20,17 +20,4 @@ namespace RatailerBill
     public class vendorpayment : Form { }
     public class Refund : Form { }
     public class Expenses : Form { }
-    public class Daily_sale : Form { }
-    public class Productsale : Form { }
-    public class Profitloss : Form { }
-    public class ExpensesReport : Form { }
-    public class SalesReturnReport : Form { }
-    public class CustomerPaymentReport : Form { }
-    public class StockAvailableNew : Form { }
-    public class Lowstock_product : Form { }
-    public class Expiry_product : Form { }
-    public class Totalstock : Form { }
-    public class VendorReport1 : Form { }
-    public class Checkno : Form { }
-    public class VendorbillReport : Form { }
 }
