@@ -11,17 +11,4 @@ namespace RatailerBill
     public class New_Bill : Form { }
     public class Bill_Modify : Form { }
     public class PrintInvoice : Form { }
-    public class Daily_sale : Form { }
-    public class Productsale : Form { }
-    public class Profitloss : Form { }
-    public class ExpensesReport : Form { }
-    public class SalesReturnReport : Form { }
-    public class CustomerPaymentReport : Form { }
-    public class StockAvailableNew : Form { }
-    public class Lowstock_product : Form { }
-    public class Expiry_product : Form { }
-    public class Totalstock : Form { }
-    public class VendorReport1 : Form { }
-    public class Checkno : Form { }
-    public class VendorbillReport : Form { }
 }
