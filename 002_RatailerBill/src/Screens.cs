@@ -13,9 +13,6 @@ namespace RatailerBill
     public class STOCKENTRY : Form { }
     public class Price_Master : Form { }
     public class OpeningStock : Form { }
-    public class New_Bill : Form { }
-    public class Bill_Modify : Form { }
-    public class PrintInvoice : Form { }
     public class Customerpayment : Form { }
     public class vendorpayment : Form { }
     public class Refund : Form { }
