@@ -8,7 +8,4 @@ namespace RatailerBill
     public class Tax : Form { }
     public class Database_backup : Form { }
     public class EmployeeRegistration : Form { }
-    public class New_Bill : Form { }
-    public class Bill_Modify : Form { }
-    public class PrintInvoice : Form { }
 }
