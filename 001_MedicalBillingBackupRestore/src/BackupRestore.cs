@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.IO;
 using System.Windows.Forms;
 using System.ServiceProcess;
 
@@ -44,14 +46,16 @@ namespace MedicalBillingBackupRestore
             }
         }
 
+        private static readonly String dbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["DatabaseFile"] ?? "RatailerBill.db");
+
         public void BackUpDB(string rrror)
         {
-
+            File.Copy(dbFile, Path.Combine(FolderPath, Path.GetFileName(dbFile)), true);
         }
 
         public void RestoreDB(string rrror)
         {
-
+            File.Copy(Path.Combine(FolderPath, Path.GetFileName(dbFile)), dbFile, true);
         }
     }
 }
