@@ -61,13 +61,17 @@ namespace RatailerBill
                 da.SelectCommand.Parameters.Add("@From", System.Data.OleDb.OleDbType.Date).Value = dt1.Date;
                 da.SelectCommand.Parameters.Add("@Todt", System.Data.OleDb.OleDbType.Date).Value = dt2.Date;
                 RatailerBill.CRT.DailyReportLabortory cr1 = new CRT.DailyReportLabortory();
-                // A failed fill is swallowed, so the report still opens with whatever rows were
-                // loaded, possibly none.
+                // A failed fill shows its error, and no report opens; the same holds for every
+                // fill below.
                 try
                 {
                     da.Fill(ds, "TBLLabRegistration");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 // The aliases rename columns to City and ISONumber, the names the typed dataset
                 // table uses for the letterhead subreport.
                 string sq2 = "Select ID,CompanyName,RegistrationNo,Address,MbNo1,MbNo2,PhNo1,Phno2,State,MailID, WebSite,WebSite2,FBID,Logo,Doctorprofile as City,Doctor as ISONumber from TBLCompanyDetails";
@@ -78,7 +82,11 @@ namespace RatailerBill
                 {
                     da1.Fill(dt, "TBLCompanyDetail");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 CrystalDecisions.Shared.ParameterFields ParameterFieldx = new CrystalDecisions.Shared.ParameterFields();
                 CrystalDecisions.Shared.ParameterField ParameterFieldf = new CrystalDecisions.Shared.ParameterField();
                 CrystalDecisions.Shared.ParameterDiscreteValue ParameterDiscreteValuef = new CrystalDecisions.Shared.ParameterDiscreteValue();
@@ -131,7 +139,11 @@ namespace RatailerBill
                     // tests below.
                     da.Fill(ds,"TBLLabRegistration");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
 
                 // Aliased to the same column names as the group query so that these rows append to
                 // the same table. Each matching detail row from either query becomes a line in the
@@ -140,12 +152,15 @@ namespace RatailerBill
                 da = new System.Data.OleDb.OleDbDataAdapter(sql2, con);
                 da.SelectCommand.Parameters.Add("@From", System.Data.OleDb.OleDbType.Date).Value = dt1.Date;
                 da.SelectCommand.Parameters.Add("@Todt", System.Data.OleDb.OleDbType.Date).Value = dt2.Date;
-                // A failure here leaves the group rows from the first fill in place.
                 try
                 {
                     da.Fill(ds,"TBLLabRegistration");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 string sq2 = "Select ID,CompanyName,RegistrationNo,Address,MbNo1,MbNo2,PhNo1,Phno2,State,MailID, WebSite,WebSite2,FBID,Logo,Doctorprofile as City,Doctor as ISONumber from TBLCompanyDetails";
 
                 System.Data.OleDb.OleDbDataAdapter da1 = new System.Data.OleDb.OleDbDataAdapter(sq2, con);
@@ -154,7 +169,11 @@ namespace RatailerBill
                 {
                     da1.Fill(dt, "TBLCompanyDetail");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 CrystalDecisions.Shared.ParameterFields ParameterFieldx = new CrystalDecisions.Shared.ParameterFields();
                 CrystalDecisions.Shared.ParameterField ParameterFieldf = new CrystalDecisions.Shared.ParameterField();
                 CrystalDecisions.Shared.ParameterDiscreteValue ParameterDiscreteValuef = new CrystalDecisions.Shared.ParameterDiscreteValue();
@@ -202,10 +221,13 @@ namespace RatailerBill
                 {
                     da.Fill(ds, "TBLLabRegistration");
                 }
-                catch { }
-                // Selects every column under its stored name, with none of the aliases used in the
-                // other two branches.
-                string sq2 = "Select * from TBLCompanyDetails";
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
+                // Aliased as in the other two branches, for the letterhead subreport.
+                string sq2 = "Select ID,CompanyName,RegistrationNo,Address,MbNo1,MbNo2,PhNo1,Phno2,State,MailID, WebSite,WebSite2,FBID,Logo,Doctorprofile as City,Doctor as ISONumber from TBLCompanyDetails";
 
                 System.Data.OleDb.OleDbDataAdapter da1 = new System.Data.OleDb.OleDbDataAdapter(sq2, con);
                 RatailerBill.CRT.Dataset.LabDataSet1 dt = new CRT.Dataset.LabDataSet1();
@@ -213,7 +235,11 @@ namespace RatailerBill
                 {
                     da1.Fill(dt, "TBLCompanyDetail");
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 CrystalDecisions.Shared.ParameterFields ParameterFieldx = new CrystalDecisions.Shared.ParameterFields();
                 CrystalDecisions.Shared.ParameterField ParameterFieldf = new CrystalDecisions.Shared.ParameterField();
                 CrystalDecisions.Shared.ParameterDiscreteValue ParameterDiscreteValuef = new CrystalDecisions.Shared.ParameterDiscreteValue();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,20 +27,20 @@ namespace RatailerBill.Tests
             }
         }
 
-        static DataTable[] ShowDailyReport(string radio)
+        static DataTable[] ShowDailyReport(string radio, string change = "", List<string> messages = null)
         {
             Ui.Sql("INSERT INTO TBLRegPatient VALUES (1, 'Asha'); INSERT INTO TBLRegDoctor VALUES (1, 'Dr Rao');"
                 + "INSERT INTO TBLGroup VALUES (1, 'Blood Group', 150); INSERT INTO TBLSpecificformatmaster VALUES (1, 'Sugar', 80);"
                 + "INSERT INTO TBLCompanyDetails (ID, CompanyName, Doctorprofile) VALUES (1, 'City Lab', 'Pune');"
                 + "INSERT INTO TBLLabRegistration (RID, PID, DID, RMonth, Labno, Total, Paiddate) VALUES (1, 1, 1, 'DEC ', '7', 230, '2026-12-10'), (2, 1, 1, 'DEC ', '8', 99, '2026-12-20');"
-                + "INSERT INTO TBLLabRegistrationDetail (RID, GID, SSID) VALUES (1, 1, NULL), (1, NULL, 1), (2, 1, NULL);");
+                + "INSERT INTO TBLLabRegistrationDetail (RID, GID, SSID) VALUES (1, 1, NULL), (1, NULL, 1), (2, 1, NULL);" + change);
             using (DailyReport report = new DailyReport())
             {
                 report.Show();
                 Ui.Get<RadioButton>(report, radio).Checked = true;
                 report.DTFromDT.Value = new DateTime(2026, 12, 1);
                 report.DtToDt.Value = new DateTime(2026, 12, 10);
-                Ui.Click(report, "btnshow");
+                (messages ?? new List<string>()).AddRange(Ui.Messages(() => Ui.Click(report, "btnshow")));
                 return Ui.Shown(Ui.Get<Control>(report, "crystalReportViewer1")).ToArray();
             }
         }
@@ -63,6 +64,16 @@ namespace RatailerBill.Tests
             Assert.Equal(new[] { "Blood Group", "Sugar" }, shown[0].Rows.Cast<DataRow>().Select(r => (string)r["GroupName"]));
             Assert.Equal(230m, shown[0].Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["CID"])));
             Assert.Equal("City Lab", shown[1].Rows[0]["CompanyName"]);
+        }
+
+        [Theory]
+        [InlineData("RDBPatient", "TBLRegDoctor")]
+        [InlineData("RDBtestwise", "TBLSpecificformatmaster")]
+        public void DailyReportShowsTheErrorAndNoRowsWhenATableCannotBeRead(string radio, string table)
+        {
+            List<string> messages = new List<string>();
+            Assert.Empty(ShowDailyReport(radio, "DROP TABLE " + table + ";", messages));
+            Assert.Contains(table, Assert.Single(messages));
         }
 
         [Fact]

@@ -254,8 +254,10 @@ namespace RatailerBill.CRT
                 this.da.Fill(dataSet, "TBL_CUSTOMERPAYMENT");
                 this.da.Fill(this.dset);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             string text2 = "Select * from TBL_COMPANYDETAIL";
             OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(text2, this.con);
@@ -264,8 +266,10 @@ namespace RatailerBill.CRT
             {
                 oleDbDataAdapter.Fill(dataSet2, "TBL_COMPANYDETAIL");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             string text3;
             try
@@ -287,7 +291,7 @@ namespace RatailerBill.CRT
             ((ReportDocument)cUSTOMERRECEIPT).OpenSubreport("Footer.rpt").SetDataSource(dataSet2.Tables["TBL_COMPANYDETAIL"]);
             ((ReportDocument)cUSTOMERRECEIPT).SetParameterValue("AmountInWords", text3);
             // This replaces the ReportSource set in InitializeComponent, so the designer's report
-            // is never shown.
+            // is shown only when a read above fails.
             this.crystalReportViewer1.ReportSource = cUSTOMERRECEIPT;
         }
 
