@@ -51,9 +51,7 @@ namespace RatailerBill.CRT
 
         protected override void Dispose(bool disposing)
         {
-            // Disposes the designer components only when disposing is true and the container
-            // exists.
-            if (!(!disposing ? true : this.components == null))
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -128,19 +126,17 @@ namespace RatailerBill.CRT
         /// </summary>
         public static string ConvertNumbertoWords(int number)
         {
-            string text;
-            string[] array;
-            string[] array2;
-            bool flag = number == 0;
+            string words;
+            string[] units;
+            string[] tens;
             string result;
-            if (flag)
+            if (number == 0)
             {
                 result = "ZERO";
             }
             else
             {
-                flag = (number < 0);
-                if (flag)
+                if (number < 0)
                 {
                     // Math.Abs throws an OverflowException for int.MinValue, so that single value
                     // cannot be converted.
@@ -148,38 +144,33 @@ namespace RatailerBill.CRT
                 }
                 else
                 {
-                    text = "";
+                    words = "";
                     // Groups are handled largest first, and each one recurses on the quotient, so
                     // 2500000 becomes "TWO MILLION FIVE HUNDRED THOUSAND".
-                    flag = (number / 1000000 > 0);
-                    if (flag)
+                    if (number / 1000000 > 0)
                     {
-                        text = text + CRTSBILL.ConvertNumbertoWords(number / 1000000) + " MILLION ";
+                        words = words + CRTSBILL.ConvertNumbertoWords(number / 1000000) + " MILLION ";
                         number %= 1000000;
                     }
-                    flag = (number / 1000 > 0);
-                    if (flag)
+                    if (number / 1000 > 0)
                     {
-                        text = text + CRTSBILL.ConvertNumbertoWords(number / 1000) + " THOUSAND ";
+                        words = words + CRTSBILL.ConvertNumbertoWords(number / 1000) + " THOUSAND ";
                         number %= 1000;
                     }
-                    flag = (number / 100 > 0);
-                    if (flag)
+                    if (number / 100 > 0)
                     {
-                        text = text + CRTSBILL.ConvertNumbertoWords(number / 100) + " HUNDRED ";
+                        words = words + CRTSBILL.ConvertNumbertoWords(number / 100) + " HUNDRED ";
                         number %= 100;
                     }
-                    flag = (number > 0);
-                    if (flag)
+                    if (number > 0)
                     {
                         // "AND" is only added when a higher group came before it, e.g. 105 gives
                         // "ONE HUNDRED AND FIVE" but 5 gives just "FIVE".
-                        flag = (text != "");
-                        if (flag)
+                        if (words != "")
                         {
-                            text += "AND ";
+                            words += "AND ";
                         }
-                        array = new string[]
+                        units = new string[]
                         {
                         "ZERO",
                         "ONE",
@@ -202,7 +193,7 @@ namespace RatailerBill.CRT
                         "EIGHTEEN",
                         "NINETEEN"
                         };
-                        array2 = new string[]
+                        tens = new string[]
                         {
                         "ZERO",
                         "TEN",
@@ -217,22 +208,20 @@ namespace RatailerBill.CRT
                         };
                         // After the hundreds step, number is always between 1 and 99 here, so both
                         // array indexes stay in range.
-                        flag = (number < 20);
-                        if (flag)
+                        if (number < 20)
                         {
-                            text += array[number];
+                            words += units[number];
                         }
                         else
                         {
-                            text += array2[number / 10];
-                            flag = (number % 10 > 0);
-                            if (flag)
+                            words += tens[number / 10];
+                            if (number % 10 > 0)
                             {
-                                text = text + " " + array[number % 10];
+                                words = words + " " + units[number % 10];
                             }
                         }
                     }
-                    result = text;
+                    result = words;
                 }
             }
             return result;
@@ -241,8 +230,8 @@ namespace RatailerBill.CRT
         private void CRTSBILL_Load(object sender, EventArgs e)
         {
             DataSet1 dataSet = new DataSet1();
-            string text = "Select Distinct p.PID,c.INVOICE_NO,c.NAME,c.MOBILLENO,c.SUBTOTAL,c.TOTAL,c.PAIDAMT,c.BALANCE,c.DISCOUNT,c.PAIDDATE,c.SCHEME as REPAID,p.MGF,p.BATCHNO,p.EXPIRYDATE,p.MRP,p.QUANTITY,p.AMOUNT,p.VAT,p.UNIT as LOCATION,p.MRP2 as TAX,p1.FULLPRODUCTNAME from TBL_CUSTOMERPAYMENT as c,TBL_CUSTOMERPAYMENTDETAIL as p,TBLPRODUCTNAME as p1 where c.CID=p.CID and p1.PID=p.PID and c.INVOICE_NO=?";
-            this.da = new OleDbDataAdapter(text, this.con);
+            string sql = "Select Distinct p.PID,c.INVOICE_NO,c.NAME,c.MOBILLENO,c.SUBTOTAL,c.TOTAL,c.PAIDAMT,c.BALANCE,c.DISCOUNT,c.PAIDDATE,c.SCHEME as REPAID,p.MGF,p.BATCHNO,p.EXPIRYDATE,p.MRP,p.QUANTITY,p.AMOUNT,p.VAT,p.UNIT as LOCATION,p.MRP2 as TAX,p1.FULLPRODUCTNAME from TBL_CUSTOMERPAYMENT as c,TBL_CUSTOMERPAYMENTDETAIL as p,TBLPRODUCTNAME as p1 where c.CID=p.CID and p1.PID=p.PID and c.INVOICE_NO=?";
+            this.da = new OleDbDataAdapter(sql, this.con);
             // OleDb binds parameters by position, so the parameter name does not matter. A null
             // invoice is sent as an empty string, which gives no rows.
             this.da.SelectCommand.Parameters.AddWithValue("@INVOICE_NO", this.invoice ?? "");
@@ -259,19 +248,19 @@ namespace RatailerBill.CRT
                 MessageBox.Show(ex.Message);
                 return;
             }
-            string text2 = "Select * from TBL_COMPANYDETAIL";
-            OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(text2, this.con);
-            DataSet1 dataSet2 = new DataSet1();
+            string companySql = "Select * from TBL_COMPANYDETAIL";
+            OleDbDataAdapter companyAdapter = new OleDbDataAdapter(companySql, this.con);
+            DataSet1 companyDataSet = new DataSet1();
             try
             {
-                oleDbDataAdapter.Fill(dataSet2, "TBL_COMPANYDETAIL");
+                companyAdapter.Fill(companyDataSet, "TBL_COMPANYDETAIL");
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
                 return;
             }
-            string text3;
+            string amountInWords;
             try
             {
                 // Only the first row is read, because every detail row of one invoice repeats the
@@ -279,20 +268,20 @@ namespace RatailerBill.CRT
                 int number = Convert.ToInt32(this.dset.Tables[0].Rows[0]["PAIDAMT"]);
                 // Convert.ToInt32 rounds fractional amounts to the nearest even whole number
                 // before they are spelled out.
-                text3 = CRTSBILL.ConvertNumbertoWords(number);
+                amountInWords = CRTSBILL.ConvertNumbertoWords(number);
             }
             catch
             {
-                text3 = "-";
+                amountInWords = "-";
             }
-            CUSTOMERRECEIPT cUSTOMERRECEIPT = new CUSTOMERRECEIPT();
-            ((ReportDocument)cUSTOMERRECEIPT).SetDataSource(dataSet);
-            ((ReportDocument)cUSTOMERRECEIPT).OpenSubreport("HeaderSubreport.rpt").SetDataSource(dataSet2.Tables["TBL_COMPANYDETAIL"]);
-            ((ReportDocument)cUSTOMERRECEIPT).OpenSubreport("Footer.rpt").SetDataSource(dataSet2.Tables["TBL_COMPANYDETAIL"]);
-            ((ReportDocument)cUSTOMERRECEIPT).SetParameterValue("AmountInWords", text3);
+            CUSTOMERRECEIPT receipt = new CUSTOMERRECEIPT();
+            receipt.SetDataSource(dataSet);
+            receipt.OpenSubreport("HeaderSubreport.rpt").SetDataSource(companyDataSet.Tables["TBL_COMPANYDETAIL"]);
+            receipt.OpenSubreport("Footer.rpt").SetDataSource(companyDataSet.Tables["TBL_COMPANYDETAIL"]);
+            receipt.SetParameterValue("AmountInWords", amountInWords);
             // This replaces the ReportSource set in InitializeComponent, so the designer's report
             // is shown only when a read above fails.
-            this.crystalReportViewer1.ReportSource = cUSTOMERRECEIPT;
+            this.crystalReportViewer1.ReportSource = receipt;
         }
 
         private void crystalReportViewer1_Load(object sender, EventArgs e)
