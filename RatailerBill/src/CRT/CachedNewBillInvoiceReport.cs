@@ -73,8 +73,7 @@ namespace RatailerBill.CRT
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // A null key means no custom cache key is supplied for the request.
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

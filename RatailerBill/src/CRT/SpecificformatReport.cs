@@ -134,8 +134,7 @@ namespace RatailerBill.CRT
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
